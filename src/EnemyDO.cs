@@ -1,0 +1,5 @@
+using UnityEngine;
+public class EnemyDO
+{
+	public Vector3 position;
+}

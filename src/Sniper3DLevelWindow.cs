@@ -1,0 +1,5 @@
+using UnityEngine;
+public class Sniper3DLevelWindow
+{
+	public enum LevelType { Campaign, Survival }
+}
