@@ -30,9 +30,9 @@ public static class Program
 		soldier.OnStartingFire ();
 		soldier.OnGunFired ();
 		Time.Step (0.4f);
-		Debug.Log ("Gun " + soldier.gunObject.transform.localScale);
+		System.Console.WriteLine ("Gun " + soldier.gunObject.transform.localScale);
 		soldier.playDeathAnimation ();
 		Time.Step (1);
-		Debug.Log ("Dead " + soldier.IsDead + ", bonus " + Constants.killBonus);
+		System.Console.WriteLine ("Dead " + soldier.IsDead + ", bonus " + Constants.killBonus);
 	}
 }

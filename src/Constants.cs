@@ -1,4 +1,3 @@
-using UnityEngine;
 public static class Constants
 {
 	public static int killBonus, kill_count_soldier, Selected_Level = 1;
@@ -6,6 +5,6 @@ public static class Constants
 
 	public static void LogGAEvent (string eventName)
 	{
-		Debug.Log (eventName);
+		System.Console.WriteLine (eventName);
 	}
 }

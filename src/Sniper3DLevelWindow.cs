@@ -1,4 +1,3 @@
-using UnityEngine;
 public class Sniper3DLevelWindow
 {
 	public enum LevelType { Campaign, Survival }

@@ -31,10 +31,6 @@ public static class Time
 		}
 	}
 }
-public static class Debug
-{
-	public static void Log (object message) => Console.WriteLine (message);
-}
 public class Object
 {
 	internal static List<GameObject> scene = new ();
@@ -109,8 +105,7 @@ public class Animator : Component
 }
 public class Rigidbody : Component
 {
-	public Vector3 velocity;
-	public void AddForce (Vector3 force) => velocity += force;
+	public void AddForce (Vector3 force) { }
 }
 public class CapsuleCollider : Component
 {
