@@ -18,6 +18,7 @@ public static class Program
 		new GameObject ("Spine").transform.parent = model.transform;
 		soldier.RagdollModel = ragdoll;
 		bone.transform.parent = ragdoll.transform;
+		bone.transform.position = new Vector3 (0, 1, 0);
 		bone.AddComponent<Rigidbody> ();
 		bone.AddComponent<CapsuleCollider> ().radius = 0.2f;
 		return soldier;

@@ -146,8 +146,8 @@ public class EnemySoldierScript : EnemyScript
 			foreach (Transform ragdollBone in ragdollBones) {
 				if (Obones.name.Equals (ragdollBone.name)) {
 
-					Obones.position = ragdollBone.position;
-					Obones.rotation = ragdollBone.rotation;
+					ragdollBone.position = Obones.position;
+					ragdollBone.rotation = Obones.rotation;
 				}
 			}
 		}

@@ -51,6 +51,7 @@ public class SoldierTests
 		Assert.Equal (0.2f, soldier.OriginalModel.GetComponentsInChildren<CapsuleCollider> ()[0].radius);
 		soldier.playDeathAnimation ();
 		Assert.False (soldier.OriginalModel.activeSelf);
+		Assert.Equal (Vector3.zero, soldier.gameObject.GetComponentsInChildren<Rigidbody> ()[0].transform.position);
 		Time.Step (81);
 		Assert.False (soldier.gameObject);
 	}
