@@ -102,7 +102,7 @@ public class EnemySoldierScript : EnemyScript
 		}
 		Transform[] originalBones = OriginalModel.GetComponentsInChildren<Transform> ();
 		// This copy is only read for collider values and is destroyed below.
-		GameObject RagdollModel1 = Instantiate (RagdollModel, Vector3.zero, Quaternion.identity) as GameObject;
+		GameObject RagdollModel1 = Instantiate (RagdollModel, Vector3.zero, Quaternion.identity);
 		Transform[] ragdollBones = RagdollModel1.GetComponentsInChildren<Transform> ();
 
 		foreach (Transform Obones in originalBones) {
@@ -134,7 +134,7 @@ public class EnemySoldierScript : EnemyScript
 	public void AnimateRagdoll()
 	{
 		Transform[] originalBones = OriginalModel.GetComponentsInChildren<Transform> ();
-		GameObject RagdollModela = Instantiate (RagdollModel, OriginalModel.transform.position, Quaternion.identity) as GameObject;
+		GameObject RagdollModela = Instantiate (RagdollModel, OriginalModel.transform.position, Quaternion.identity);
 		RagdollModela.transform.parent = OriginalModel.transform.parent;
 
 		Transform[] ragdollBones = RagdollModela.GetComponentsInChildren<Transform> ();
