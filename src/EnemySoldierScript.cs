@@ -102,8 +102,8 @@ public class EnemySoldierScript : EnemyScript
 		}
 		Transform[] originalBones = OriginalModel.GetComponentsInChildren<Transform> ();
 		// This copy is only read for collider values and is destroyed below.
-		GameObject RagdollModel1 = Instantiate (RagdollModel, Vector3.zero, Quaternion.identity);
-		Transform[] ragdollBones = RagdollModel1.GetComponentsInChildren<Transform> ();
+		GameObject ragdollCopy = Instantiate (RagdollModel, Vector3.zero, Quaternion.identity);
+		Transform[] ragdollBones = ragdollCopy.GetComponentsInChildren<Transform> ();
 
 		foreach (Transform Obones in originalBones) {
 			foreach (Transform ragdollBone in ragdollBones) {
@@ -128,19 +128,19 @@ public class EnemySoldierScript : EnemyScript
 			}
 		}
 
-		Destroy (RagdollModel1);
+		Destroy (ragdollCopy);
 	}
 
 	public void AnimateRagdoll()
 	{
 		Transform[] originalBones = OriginalModel.GetComponentsInChildren<Transform> ();
-		GameObject RagdollModela = Instantiate (RagdollModel, OriginalModel.transform.position, Quaternion.identity);
-		RagdollModela.transform.parent = OriginalModel.transform.parent;
+		GameObject ragdollCopy = Instantiate (RagdollModel, OriginalModel.transform.position, Quaternion.identity);
+		ragdollCopy.transform.parent = OriginalModel.transform.parent;
 
-		Transform[] ragdollBones = RagdollModela.GetComponentsInChildren<Transform> ();
+		Transform[] ragdollBones = ragdollCopy.GetComponentsInChildren<Transform> ();
 
-		RagdollModela.transform.position = OriginalModel.transform.position;
-		RagdollModela.transform.rotation = OriginalModel.transform.rotation;
+		ragdollCopy.transform.position = OriginalModel.transform.position;
+		ragdollCopy.transform.rotation = OriginalModel.transform.rotation;
 
 		foreach (Transform Obones in originalBones) {
 			foreach (Transform ragdollBone in ragdollBones) {
@@ -153,7 +153,7 @@ public class EnemySoldierScript : EnemyScript
 		}
 
 		OriginalModel.SetActive (false);
-		FindObjectOfType<MouseLook> ().PerformRaycast (RagdollModela);
+		FindObjectOfType<MouseLook> ().PerformRaycast (ragdollCopy);
 		// Removes this enemy 80 seconds after the ragdoll appears.
 		Invoke ("TimedDestroy", 80f);
 	}
